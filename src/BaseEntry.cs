@@ -81,18 +81,18 @@ namespace MIRIVO.Bg.BackgroundBasic
         {
         }
 
-        private Action _appShutdownAciton;
+        private Action _appShutdownAction;
         public void AssignAppShutdownAction(Action action)
         {
             // Replaces any earlier action; passing null clears it.
-            _appShutdownAciton = action;
+            _appShutdownAction = action;
         }
         
         public void AppShutdown()
         {
             BgLoggingHelper.Log("AppShutdown()", LoggingLevel.Information);
             // Does nothing when no action has been assigned; the log line is still written.
-            _appShutdownAciton?.Invoke();
+            _appShutdownAction?.Invoke();
         }
     }
 
